@@ -55,7 +55,7 @@ namespace miniWE
                 string shortcutsPath2 = Environment.GetFolderPath(Environment.SpecialFolder.Startup);
                 string index = ((ComboBoxItem)x_IDComboBox.SelectedValue).Content.ToString();
 
-                string param = "/" + index;
+                string param = "/v_" + index;
                 if (x_ExtraCopyCheckBox.IsChecked.Value) param = param + " /s";
                 if (x_OpenDirectlyCheckBox.IsChecked.Value) param = param + " /o";
 
