@@ -161,7 +161,7 @@ namespace miniWE {
         public IconFile_ImageThreaded(string path, FileType type) : base(path, type) {
             // The base constructor has already set the type icon. The item is queued for a
             // thumbnail only while the image thread is enabled.
-            if (_s_addToImageThreadQ) _s_imageThreadQ.Enqueue(this);
+            if (_s_addToImageThreadQ) lock (_s_imageThreadQ) _s_imageThreadQ.Enqueue(this);
         }
 
         /// <summary>
@@ -293,10 +293,13 @@ namespace miniWE {
 
         private static void ProcessImageQ() {
             // Keeps going while not told to stop or while items remain. Each pass takes one item
-            // under the lock and pauses 100 ms when the queue is empty.
+            // under the lock, then draws it and pauses 100 ms when the queue is empty outside the
+            // lock, so the UI thread can queue items meanwhile.
             while (_s_shouldStop == false || _s_imageThreadQ.Count > 0) {
-                lock (_s_imageThreadQ) if (_s_imageThreadQ.Count > 0) _s_imageThreadQ.Dequeue().DrawImageFile();
-                lock (_s_imageThreadQ) if (_s_imageThreadQ.Count == 0) Thread.Sleep(100);
+                IconFile_ImageThreaded item = null;
+                lock (_s_imageThreadQ) if (_s_imageThreadQ.Count > 0) item = _s_imageThreadQ.Dequeue();
+                if (item != null) item.DrawImageFile();
+                if (_s_imageThreadQ.Count == 0) Thread.Sleep(100);
             }
         }
 
