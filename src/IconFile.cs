@@ -101,7 +101,9 @@ namespace miniWE {
         }
 
         private void DrawSystemIcon(string iconName) {
-            try {
+            // The worker thread also comes here through DrawErrorIcon, so the shared cache is only
+            // used under its lock.
+            lock (_s_systemIcons) try {
                 // On a cache hit the shared frozen image is reused without reading resources.
                 if (_s_systemIcons.ContainsKey(iconName)) {
                     _image = _s_systemIcons[iconName];
