@@ -83,6 +83,9 @@ namespace miniWE {
                 Bitmap b = i.ToBitmap();
                 MemoryStream memoryStream = new MemoryStream();
                 b.Save(memoryStream, ImageFormat.Png);
+                // The PNG copy is all that is kept, so the GDI handles are freed now.
+                b.Dispose();
+                i.Dispose();
 
                 BitmapImage bitmapImage = new BitmapImage();
                 bitmapImage.BeginInit();
