@@ -17,8 +17,8 @@ namespace miniWE {
     public partial class Window3 : Window
     {
         /// <summary>
-        /// Holds the first line of the setting file. It stays empty when reading fails, or becomes
-        /// null for an empty file, and then starting the process fails without any message.
+        /// Holds the first line of the setting file. It becomes null for an empty file, and then
+        /// starting the process fails with a message.
         /// </summary>
         private string Path = "";
 
@@ -42,7 +42,9 @@ namespace miniWE {
                 reader.Close();
             }
             catch (Exception ex) {
-                ex.ToString(); // nothing
+                MessageBox.Show("Setting File: " + AR._settingPath + " cannot be read.\n" + ex.Message + "\n\nApplication Ended.", "User Error.", MessageBoxButton.OK, MessageBoxImage.Error);
+                this.Close();
+                return;
             }
 
             try {
@@ -50,9 +52,10 @@ namespace miniWE {
                 process.EnableRaisingEvents = false;
                 process.StartInfo.FileName =  Path;
                 process.Start();
+                process.Dispose();
             }
             catch (Exception ex) {
-                ex.ToString(); // nothing
+                MessageBox.Show("Unable to start " + Path + "\n" + ex.Message, "User Error.", MessageBoxButton.OK, MessageBoxImage.Error);
             }
             WindowState = WindowState.Minimized;
         }
@@ -65,9 +68,10 @@ namespace miniWE {
                     process.EnableRaisingEvents = false;
                     process.StartInfo.FileName = Path;
                     process.Start();
+                    process.Dispose();
                 }
                 catch (Exception ex) {
-                    ex.ToString(); // nothing
+                    MessageBox.Show("Unable to start " + Path + "\n" + ex.Message, "User Error.", MessageBoxButton.OK, MessageBoxImage.Error);
                 }
 
             }
