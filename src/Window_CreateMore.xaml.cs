@@ -99,10 +99,11 @@ namespace miniWE
                 proc.EnableRaisingEvents = false;
                 proc.StartInfo.FileName = path;
                 proc.Start();
+                proc.Dispose();
             }
             catch (Exception ex1)
             {
-                ex1.ToString();
+                MessageBox.Show("Unable to open " + path + "\r\n" + ex1.ToString());
             }
         }
     }
