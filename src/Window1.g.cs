@@ -626,6 +626,7 @@ namespace miniWE {
                 process.EnableRaisingEvents = false;
                 process.StartInfo.FileName = path;
                 process.Start();
+                process.Dispose();
             }
             catch (Exception)
             {
