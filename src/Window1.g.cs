@@ -545,6 +545,9 @@ namespace miniWE {
         
         private void SaveMainFolderButton1_Click(object sender, RoutedEventArgs e)
         {
+            // The drive list's "PC" label is no folder, so it is not saved as the main page.
+            if (AR._currentPath == "PC")
+                return;
             x_DefaultPathTextBox.Text = AR._currentPath;
             AR._basePath = x_DefaultPathTextBox.Text;
         }
