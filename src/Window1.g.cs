@@ -271,20 +271,17 @@ namespace miniWE {
             {
                 try
                 {
-                    try
+                    using (StreamReader reader = new StreamReader(AR._settingPath))
                     {
-                        using (StreamReader reader = new StreamReader(AR._settingPath))
-                        {
-                            _settingBasePath = reader.ReadLine();
-                            _settingIconSize = double.Parse(reader.ReadLine());
-                            _settingColumnCount = int.Parse(reader.ReadLine());
-                            _settingShowFileName = bool.Parse(reader.ReadLine());
-                        }
+                        _settingBasePath = reader.ReadLine();
+                        _settingIconSize = double.Parse(reader.ReadLine());
+                        _settingColumnCount = int.Parse(reader.ReadLine());
+                        _settingShowFileName = bool.Parse(reader.ReadLine());
                     }
-                    catch (Exception)
-                    {
-                        x_ErrorConfig.Visibility = Visibility.Visible;
-                    }
+                }
+                catch (Exception)
+                {
+                    x_ErrorConfig.Visibility = Visibility.Visible;
                 }
                 finally
                 {
@@ -302,22 +299,19 @@ namespace miniWE {
         {
             try
             {
-                try
-                {
-                    DirectoryInfo settingFolder = new DirectoryInfo(AR._settingFolderPath);
-                    if (!settingFolder.Exists)
-                        settingFolder.Create();
-                    StreamWriter writer = new StreamWriter(AR._settingPath);
-                    writer.WriteLine(AR._basePath);
-                    writer.WriteLine(x_ThumbSize.Value);
-                    writer.WriteLine(x_ColumnComboBox.SelectedIndex);
-                    writer.WriteLine((object)x_ShowFileNameCheckBox.IsChecked);
-                    writer.Close();
-                }
-                catch (Exception ex)
-                {
-                    Console.WriteLine("Exception: " + ex.Message);
-                }
+                DirectoryInfo settingFolder = new DirectoryInfo(AR._settingFolderPath);
+                if (!settingFolder.Exists)
+                    settingFolder.Create();
+                StreamWriter writer = new StreamWriter(AR._settingPath);
+                writer.WriteLine(AR._basePath);
+                writer.WriteLine(x_ThumbSize.Value);
+                writer.WriteLine(x_ColumnComboBox.SelectedIndex);
+                writer.WriteLine((object)x_ShowFileNameCheckBox.IsChecked);
+                writer.Close();
+            }
+            catch (Exception ex)
+            {
+                Console.WriteLine("Exception: " + ex.Message);
             }
             finally
             {
