@@ -306,7 +306,7 @@ namespace miniWE {
                 writer.WriteLine(AR._basePath);
                 writer.WriteLine(x_ThumbSize.Value);
                 writer.WriteLine(x_ColumnComboBox.SelectedIndex);
-                writer.WriteLine((object)x_ShowFileNameCheckBox.IsChecked);
+                writer.WriteLine(x_ShowFileNameCheckBox.IsChecked);
                 writer.Close();
             }
             catch (Exception ex)
