@@ -468,7 +468,7 @@ namespace miniWE {
         
         private void ehDragOver(object sender, DragEventArgs args)
         {
-            if (IsFileDrop(args) != null)
+            if (GetDroppedPaths(args) != null)
                 args.Effects = DragDropEffects.Link;
             else
                 args.Effects = DragDropEffects.None;
@@ -480,7 +480,7 @@ namespace miniWE {
             args.Handled = true;
             try
             {
-                string[] droppedPaths = IsFileDrop(args);
+                string[] droppedPaths = GetDroppedPaths(args);
                 if (droppedPaths == null)
                     return;
                 foreach (string droppedPath in droppedPaths)
@@ -493,7 +493,7 @@ namespace miniWE {
             }
         }
         
-        private string[] IsFileDrop(DragEventArgs args)
+        private string[] GetDroppedPaths(DragEventArgs args)
         {
             if (args.Data.GetDataPresent(DataFormats.FileDrop, true))
                 return args.Data.GetData(DataFormats.FileDrop, true) as string[];
