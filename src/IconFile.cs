@@ -113,16 +113,16 @@ namespace miniWE {
                     return;
                 }
 
-                Assembly _assembly = Assembly.GetExecutingAssembly();
-                Stream _imageStream = _assembly.GetManifestResourceStream(iconName);
+                Assembly assembly = Assembly.GetExecutingAssembly();
+                Stream imageStream = assembly.GetManifestResourceStream(iconName);
                 // Decoding into a Bitmap reads the stream, so it is rewound below before the WPF
                 // image reads it again.
-                System.Drawing.Bitmap b = new System.Drawing.Bitmap(_imageStream);
+                System.Drawing.Bitmap b = new System.Drawing.Bitmap(imageStream);
 
                 var newBitmap = new BitmapImage();
                 newBitmap.BeginInit();
-                _imageStream.Seek(0, System.IO.SeekOrigin.Begin);
-                newBitmap.StreamSource = _imageStream;
+                imageStream.Seek(0, System.IO.SeekOrigin.Begin);
+                newBitmap.StreamSource = imageStream;
                 newBitmap.EndInit();
                 newBitmap.Freeze();
 
