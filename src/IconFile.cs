@@ -192,8 +192,7 @@ namespace miniWE {
             _s_shouldStop = false;
             _s_addToImageThreadQ = true;
 
-            string temp = _s_extDef.ToLower().Replace(" ", "");
-            _s_extArray = temp.Split(new string[] { ";" }, StringSplitOptions.RemoveEmptyEntries);
+            _s_extArray = _s_extDef.ToLower().Replace(" ", "").Split(new string[] { ";" }, StringSplitOptions.RemoveEmptyEntries);
 
             _s_imageThread = new Thread(ProcessImageQ);
             _s_imageThread.Priority = ThreadPriority.Lowest;
