@@ -502,34 +502,26 @@ namespace miniWE {
         
         private void Image_MouseEnter(object sender, MouseEventArgs e)
         {
-            Color background = Color.FromArgb(80, 0, 150, 250);
-            Color border = Color.FromArgb(200, 120, 210, 255);
-            (sender as Border).Background = new SolidColorBrush(background);
-            (sender as Border).BorderBrush = new SolidColorBrush(border);
+            (sender as Border).Background = new SolidColorBrush(Color.FromArgb(80, 0, 150, 250));
+            (sender as Border).BorderBrush = new SolidColorBrush(Color.FromArgb(200, 120, 210, 255));
         }
         
         private void Image_MouseLeave(object sender, MouseEventArgs e)
         {
-            Color background = Color.FromArgb(0, 0, 0, 0);
-            Color border = Color.FromArgb(0, 0, 0, 0);
-            (sender as Border).Background = new SolidColorBrush(background);
-            (sender as Border).BorderBrush = new SolidColorBrush(border);
+            (sender as Border).Background = new SolidColorBrush(Color.FromArgb(0, 0, 0, 0));
+            (sender as Border).BorderBrush = new SolidColorBrush(Color.FromArgb(0, 0, 0, 0));
         }
         
         private void x_PathTextBlock_MouseEnter(object sender, MouseEventArgs e)
         {
-            Color foreground = Colors.RoyalBlue;
-            Color background = Colors.AliceBlue;
-            (sender as TextBlock).Foreground = new SolidColorBrush(foreground);
-            (sender as TextBlock).Background = new SolidColorBrush(background);
+            (sender as TextBlock).Foreground = new SolidColorBrush(Colors.RoyalBlue);
+            (sender as TextBlock).Background = new SolidColorBrush(Colors.AliceBlue);
         }
         
         private void x_PathTextBlock_MouseLeave(object sender, MouseEventArgs e)
         {
-            Color foreground = Colors.AliceBlue;
-            Color background = Colors.Transparent;
-            (sender as TextBlock).Foreground = new SolidColorBrush(foreground);
-            (sender as TextBlock).Background = new SolidColorBrush(background);
+            (sender as TextBlock).Foreground = new SolidColorBrush(Colors.AliceBlue);
+            (sender as TextBlock).Background = new SolidColorBrush(Colors.Transparent);
         }
         
         private void x_Collapse(object sender, MouseButtonEventArgs e)
