@@ -51,8 +51,8 @@ namespace miniWE
         {
             try
             {
-                string shortcutsPath = Environment.GetFolderPath(Environment.SpecialFolder.Desktop);
-                string shortcutsPath2 = Environment.GetFolderPath(Environment.SpecialFolder.Startup);
+                string desktopPath = Environment.GetFolderPath(Environment.SpecialFolder.Desktop);
+                string startupPath = Environment.GetFolderPath(Environment.SpecialFolder.Startup);
                 string index = ((ComboBoxItem)x_IDComboBox.SelectedValue).Content.ToString();
 
                 string param = "/v_" + index;
@@ -62,7 +62,7 @@ namespace miniWE
                 IWshRuntimeLibrary.WshShell wsh = new IWshRuntimeLibrary.WshShell();
                 IWshRuntimeLibrary.IWshShortcut shortcut;
 
-                shortcut = (IWshRuntimeLibrary.IWshShortcut)wsh.CreateShortcut(shortcutsPath + "\\miniWE " + index + ".lnk");
+                shortcut = (IWshRuntimeLibrary.IWshShortcut)wsh.CreateShortcut(desktopPath + "\\miniWE " + index + ".lnk");
                 shortcut.TargetPath = AR._exePath;
                 shortcut.WindowStyle = 4;
                 shortcut.Arguments = param;
@@ -71,7 +71,7 @@ namespace miniWE
 
                 if (x_ExtraCopyCheckBox.IsChecked.Value)
                 {
-                    shortcut = (IWshRuntimeLibrary.IWshShortcut)wsh.CreateShortcut(shortcutsPath2 + "\\miniWE " + index + ".lnk");
+                    shortcut = (IWshRuntimeLibrary.IWshShortcut)wsh.CreateShortcut(startupPath + "\\miniWE " + index + ".lnk");
                     shortcut.TargetPath = AR._exePath;
                     shortcut.WindowStyle = 4;
                     shortcut.Arguments = param;
